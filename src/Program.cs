@@ -11,7 +11,7 @@ namespace ConsoleApp1
             Console.Write("This is a console write test", args.Length);
             for (int i = 0; i < args.Length; i++)
             {
-                Console.Write(" \n ", args[i]);
+                Console.Write(" \n {0}", args[i]);
             }
             // At least eight arguments are required.
             var PATH = args[0];
@@ -38,9 +38,9 @@ namespace ConsoleApp1
             excelRange.Cells[3, 4].Value2 = On_Lat_Lon_Own_Status;
             excelRange.Cells[4, 2].Value2 = On_Lat_title;
             Console.Write("LAT_LON: ");
-            // Value2 of an empty cell is null, so ToString throws if either result cell is blank.
-            Console.Write(excelRange.Cells[4, 5].Value2.ToString() + "\t");
-            Console.Write(excelRange.Cells[4, 6].Value2.ToString() + "\t");
+            // Value2 of an empty cell is null, which prints as nothing.
+            Console.Write(excelRange.Cells[4, 5].Value2?.ToString() + "\t");
+            Console.Write(excelRange.Cells[4, 6].Value2?.ToString() + "\t");
             // Alerts are turned off before Close so no save prompt appears.
             xlApp.DisplayAlerts = false;
             excelWorkbook.Close();

@@ -6,8 +6,8 @@ using Xunit;
 
 public class ProgramTests
 {
-    [Fact]
-    public void WritesArgumentsAndPrintsComputedResults()
+    [Theory, InlineData("C3+1", "12.25"), InlineData("", "")]
+    public void WritesArgumentsAndPrintsComputedResults(string f4, string result)
     {
         var path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xlsx");
         using (var book = new XLWorkbook())
@@ -16,7 +16,7 @@ public class ProgramTests
             var sheet = book.AddWorksheet();
             sheet.Cell("A1").Value = "Title";
             sheet.Cell("E4").FormulaA1 = "C2*2";
-            sheet.Cell("F4").FormulaA1 = "C3+1";
+            sheet.Cell("F4").FormulaA1 = f4;
             book.SaveAs(path);
         }
         var output = new StringWriter();
@@ -24,6 +24,6 @@ public class ProgramTests
         string[] args = [path, "1.0", "2026-12-13 10:00", "On lat", "48.5", "Lat", "11.25", "OK"];
         Assembly.Load("ConsoleApp1").EntryPoint.Invoke(null, [args]);
         File.Delete(path);
-        Assert.EndsWith("LAT_LON: 97\t12.25\t", output.ToString());
+        Assert.EndsWith($"LAT_LON: 97\t{result}\t", output.ToString());
     }
 }
